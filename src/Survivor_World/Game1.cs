@@ -16,6 +16,7 @@ namespace Survivor_World
 		{
 			gameState = state.menu;
 			soundCount = 0;
+			isPaused = false;
 		}
 		private void btnPlay_Click(object sender, EventArgs e)
 		{

@@ -453,11 +453,11 @@ namespace Survivor_World
         bool lev1Completed, lev2Completed, lev3Completed, lev4Completed, lev5Completed,
             deslev1Completed,deslev2Completed, deslev3Completed,deslev4Completed,deslev5Completed;
 
-        enum state { mainMenu, Play, jungleStage, PauseMenu, exitPage, movingGame, GameOver, Lev2, dragonLevel, Lev4, Lev5, Lev1Completed, Lev2Completed,
+        enum state { menu, Play, Junglestages, PauseMenu, exitPage, jungleLevel1, gameOver, jungleLevel2, jungleLevel3, jungleLevel4, jungleLevel5, Lev1Completed, Lev2Completed,
             Lev3Completed,Lev4Completed,Lev5Completed,
             d1Completed,d2Completed,d3Completed,d4Completed,d5Completed,
-            desertStage,DLev1,DLev2,DLev3,DLev4, DLev5,  lev1Failed,lev2Failed,lev3Failed,lev4Failed,lev5Failed,
-            dlev1Failed,dlev2Failed,dlev3Failed,dlev4Failed
+            DesertStages,desertLevel1,deserLevel2,desertLevel3,desertLevel4, desertLevel5,  lev1Failed,lev2Failed,lev3Failed,lev4Failed,lev5Failed,
+            dlev1Failed,dlev2Failed,dlev3Failed,dlev4Failed, help
         };
 
 
