@@ -9,7 +9,7 @@ namespace Survivor_World
         //the finished levels are kept in the user's own folder (the app's folder on the phone)
         private string statesPath()
         {
-            return Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.Personal), filename);
+            return Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.Personal, Environment.SpecialFolderOption.Create), filename);
         }
 
         //a level finished once stays finished: the saved list only adds to what is set

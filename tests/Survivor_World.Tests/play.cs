@@ -1,0 +1,213 @@
+using System;
+using System.Diagnostics;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Runtime.ExceptionServices;
+using System.Runtime.CompilerServices;
+using System.Threading;
+using System.Threading.Tasks;
+using Microsoft.Xna.Framework;
+using Microsoft.Xna.Framework.Input.Touch;
+using Xunit;
+
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+namespace Survivor_World.Tests
+{
+    //runs Game1 as Program.cs joins it, with the phone stand-in, while a test's script plays it a frame at a time
+    public class play : GameComponent
+    {
+        public Game1 game;
+        phone device;
+        SemaphoreSlim gameTurn = new SemaphoreSlim(0), scriptTurn = new SemaphoreSlim(0);
+        bool finished;
+
+        play(Game1 game, phone device) : base(game)
+        {
+            this.game = game;
+            this.device = device;
+        }
+
+        public override void Update(GameTime gameTime)
+        {
+            scriptTurn.Release();
+            gameTurn.Wait();
+            if (finished)
+            {
+                Game.Exit();
+            }
+        }
+
+        public void frames(int count)
+        {
+            for (int i = 0; i < count; i++)
+            {
+                gameTurn.Release();
+                scriptTurn.Wait();
+            }
+        }
+
+        //plays until done() holds, at most count frames; answers whether it came
+        public bool until(Func<bool> done, int count)
+        {
+            for (int i = 0; i < count && !done(); i++)
+            {
+                frames(1);
+            }
+            return done();
+        }
+
+        public void tap(int x, int y)
+        {
+            device.touch(TouchLocationState.Pressed, new Vector2(x, y));
+            frames(1);
+            device.touch(TouchLocationState.Released, new Vector2(x, y));
+            frames(1);
+        }
+
+        public void back()
+        {
+            device.back(true);
+            frames(1);
+        }
+
+        static FieldInfo field(string name)
+        {
+            return typeof(Game1).GetField(name, BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance);
+        }
+
+        public T get<T>(string name)
+        {
+            return (T)field(name).GetValue(game);
+        }
+
+        public void set(string name, object value)
+        {
+            field(name).SetValue(game, value);
+        }
+
+        public string state
+        {
+            get { return get<object>("gameState").ToString(); }
+        }
+
+        public void go(string name)
+        {
+            set("gameState", Enum.Parse(field("gameState").FieldType, name));
+        }
+
+        //a new player's folder, with the first `finished` levels (Jungle 1..5, then Desert 1..5) saved as finished
+        public static void newPlayer(int finished)
+        {
+            if (child != null)
+            {
+                return;
+            }
+            Environment.SetEnvironmentVariable("HOME", Directory.CreateTempSubdirectory().FullName);
+            string home = Environment.GetFolderPath(Environment.SpecialFolder.Personal, Environment.SpecialFolderOption.Create);
+            if (finished > 0)
+            {
+                string[] saved = new string[10];
+                for (int i = 0; i < 10; i++)
+                {
+                    saved[i] = (i < finished).ToString();
+                }
+                File.WriteAllLines(Path.Combine(home, "newText.txt"), saved);
+            }
+        }
+
+        //runs the game for the script; answers whether the script came to its end before the game did
+        static bool start(Action<play> script)
+        {
+            Game1 game = new Game1();
+            phone device = new phone(game);
+            game.Components.Add(device);
+            play player = new play(game, device);
+            game.Components.Add(player);
+            Exception failure = null;
+            Thread thread = new Thread(() =>
+            {
+                player.scriptTurn.Wait();
+                try
+                {
+                    script(player);
+                }
+                catch (Exception e)
+                {
+                    failure = e;
+                }
+                player.finished = true;
+                player.gameTurn.Release();
+            });
+            thread.IsBackground = true;
+            thread.Start();
+            game.Run();
+            if (failure != null)
+            {
+                ExceptionDispatchInfo.Throw(failure);
+            }
+            return player.finished;
+        }
+
+        //MonoGame runs one game a process: each run of a test plays in a process of its own, which runs
+        //the test's method again and plays only that run
+        static string[] child;
+        static string lastTest;
+        static int runs;
+        const int scriptEnded = 0, failed = 1, gameEnded = 3;
+
+        static int inProcess(string test, Action<play> script)
+        {
+            runs = test == lastTest ? runs + 1 : 1;
+            lastTest = test;
+            if (child == null)
+            {
+                Process process = Process.Start(new ProcessStartInfo(Environment.GetEnvironmentVariable("DOTNET_HOST_PATH") ?? "dotnet")
+                {
+                    ArgumentList = { "exec", typeof(play).Assembly.Location, test, runs.ToString() },
+                    RedirectStandardError = true,
+                    RedirectStandardOutput = true,
+                });
+                Task<string> output = process.StandardOutput.ReadToEndAsync();
+                string errors = process.StandardError.ReadToEnd();
+                if (!process.WaitForExit(180000))
+                {
+                    process.Kill(true);
+                }
+                Assert.True(process.ExitCode != failed, errors + output.Result);
+                return process.ExitCode;
+            }
+            if (runs.ToString() == child[1])
+            {
+                Environment.Exit(start(script) ? scriptEnded : gameEnded);
+            }
+            return scriptEnded;
+        }
+
+        public static int Main(string[] args)
+        {
+            child = args;
+            MethodInfo test = typeof(play).Assembly.GetTypes().Select(type => type.GetMethod(args[0])).First(method => method != null);
+            try
+            {
+                test.Invoke(Activator.CreateInstance(test.DeclaringType), null);
+            }
+            catch (TargetInvocationException e)
+            {
+                Console.Error.WriteLine(e.InnerException);
+            }
+            return failed;
+        }
+
+        public static void run(Action<play> script, [CallerMemberName] string test = "")
+        {
+            Assert.True(inProcess(test, script) == scriptEnded, "the game ended before the test did");
+        }
+
+        public static void runToEnd(Action<play> script, [CallerMemberName] string test = "")
+        {
+            Assert.True(inProcess(test, script) == gameEnded, "the game did not end");
+        }
+    }
+}
