@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Diagnostics;
 using System.IO;
 using System.Linq;
@@ -95,6 +96,89 @@ namespace Survivor_World.Tests
         public void go(string name)
         {
             set("gameState", Enum.Parse(field("gameState").FieldType, name));
+        }
+
+        //starts a level from its stage screen
+        public void enter(string stages, int x, int y, string level)
+        {
+            go(stages);
+            tap(x, y);
+            Assert.Equal(level, state);
+        }
+
+        public Vector2 charPos
+        {
+            get { return get<Vector2>("charPos"); }
+        }
+
+        //puts a thing (a position or a rectangle) where the player runs
+        public void put(string name)
+        {
+            set(name, field(name).FieldType == typeof(Vector2) ? charPos : new Rectangle((int)charPos.X, (int)charPos.Y, 30, 30));
+        }
+
+        public void move(string name, int x, int y)
+        {
+            Rectangle rectangle = get<Rectangle>(name);
+            rectangle.Location = new Point(x, y);
+            set(name, rectangle);
+        }
+
+        //a touch ahead of the player: it jumps (and, where the level shoots, fires straight ahead)
+        public void jumps()
+        {
+            tap(600, 330);
+            Assert.True(until(() => charPos.Y < 280, 10), "no jump");
+        }
+
+        public void shoots()
+        {
+            jumps();
+            Assert.Contains(get<List<PBullet>>("bullets"), pBullet => pBullet.isActive);
+        }
+
+        public void eats()
+        {
+            Assert.True(until(() => !get<bool>("jumped"), 60), "still in the air");
+            int score = get<int>("PlayerScore");
+            put("mJackPosition");
+            Assert.True(until(() => get<int>("PlayerScore") == score + 5, 3), "the fruit did not count");
+        }
+
+        public void hurts(string thing)
+        {
+            double health = get<double>("health");
+            put(thing);
+            Assert.True(until(() => get<double>("health") < health - 0.5, 3), thing + " did not hurt");
+        }
+
+        public void heals(string thing)
+        {
+            set("health", 50.0);
+            put(thing);
+            Assert.True(until(() => get<double>("health") > 75, 3), thing + " did not heal");
+        }
+
+        //health runs out: game over
+        public void loses()
+        {
+            set("health", 0.05);
+            Assert.True(until(() => state == "gameOver", 200), "no game over");
+            frames(1);
+        }
+
+        //the coin after the fruit: the stage screen comes back, with the next level open
+        public void wins(string coin, string stages, int x, int y, string next)
+        {
+            put(coin);
+            Assert.True(until(() => state == stages, 150), "not won");
+            tap(x, y);
+            Assert.Equal(next, state);
+        }
+
+        public List<enemy> witches
+        {
+            get { return get<List<enemy>>("enemyList"); }
         }
 
         //a new player's folder, with the first `finished` levels (Jungle 1..5, then Desert 1..5) saved as finished
