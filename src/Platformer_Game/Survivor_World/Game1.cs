@@ -1349,7 +1349,7 @@ namespace Survivor_World
                                         int i = mRandom.Next(40, 290);
                                         bombRectanglelev51.Y = i;
                                         int k = mRandom.Next(40, 290);
-                                        bombRectanglelev52.Y = i;
+                                        bombRectanglelev52.Y = k;
                                         counter111 = TimeSpan.Zero;
                                         xx = 0;
                                         isHit = false;
@@ -3122,7 +3122,7 @@ namespace Survivor_World
                                         int i = mRandom.Next(40, 290);
                                         bombRectanglelev51.Y = i;
                                         int k = mRandom.Next(40, 290);
-                                        bombRectanglelev52.Y = i;
+                                        bombRectanglelev52.Y = k;
                                         counter111 = TimeSpan.Zero;
                                         xx = 0;
                                         isHit = false;
