@@ -270,15 +270,7 @@ namespace Survivor_World
         //the obstacle of the fifth levels and its two bombs
         private void drawObstacle()
         {
-            spriteBatch.Draw(tileObstacle, tileObsRectangle, Color.White);
-            if (isHit)
-            {
-                spriteBatch.Draw(explode, explodePoslev51, explodeRectangle, Color.White);
-            }
-            else
-            {
-                spriteBatch.Draw(bombImagelev51, bombRectanglelev51, Color.White);
-            }
+            drawTree(tileObstacle, tileObsRectangle, bombImagelev51, bombRectanglelev51, isHit, explode, explodePoslev51, explodeRectangle);
             spriteBatch.Draw(bombImagelev52, bombRectanglelev52, Color.White);
         }
 
