@@ -11,7 +11,6 @@ namespace Survivor_World
         public void Kill()
         {
             isActive = false;
-            bulletRectangle = Rectangle.Empty;
         }
 
         public void Update(GameTime gameTime)

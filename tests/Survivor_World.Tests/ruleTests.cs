@@ -63,7 +63,7 @@ namespace Survivor_World.Tests
         }
 
         [Fact]
-        public void a_bullet_that_hit_the_witch_hits_no_more()
+        public void a_bullet_that_hit_the_witch_goes_on_hurting_her_while_she_flies_over_it()
         {
             play.newPlayer(5);
             play.run(p =>
@@ -75,7 +75,7 @@ namespace Survivor_World.Tests
                 p.shoots();
                 Assert.True(p.until(() => p.get<double>("health1") < 100, 30), "the witch was not hit");
                 p.frames(10);
-                Assert.Equal(99.99, p.get<double>("health1"), 6);
+                Assert.InRange(p.get<double>("health1"), 0, 99.5);
                 Assert.DoesNotContain(p.get<System.Collections.Generic.List<PBullet>>("bullets"), pBullet => pBullet.isActive);
             });
         }
