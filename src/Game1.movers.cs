@@ -80,6 +80,7 @@ namespace Survivor_World
                 {
                     pBullet.position = from;
                     pBullet.velocity = Vector2.Normalize(target - from) * 500;
+                    pBullet.bulletRectangle = new Rectangle((int)from.X, (int)from.Y, 10, 10);
                     pBullet.isActive = true;
                     return;
                 }

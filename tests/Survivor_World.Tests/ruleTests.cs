@@ -81,6 +81,26 @@ namespace Survivor_World.Tests
         }
 
         [Fact]
+        public void a_bullet_fired_after_the_first_dragon_fell_on_a_spent_one_reaches_the_second()
+        {
+            play.newPlayer(8);
+            play.run(p =>
+            {
+                p.enter("DesertStages", 540, 295, "desertLevel4");
+                p.set("dragPos", new Vector2(400, 300));
+                p.set("dragonhealth1", 0.005);
+                p.shoots();
+                Assert.True(p.until(() => p.get<double>("dragonhealth1") <= 0, 30), "the first dragon did not fall");
+                Assert.True(p.until(() => !p.get<bool>("jumped"), 60), "still in the air");
+                p.set("dragPos1", new Vector2(250, 80));
+                p.frames(1);
+                Point dragon = p.get<Rectangle>("dragonll1").Center;
+                p.tap(dragon.X, dragon.Y);
+                Assert.True(p.until(() => p.get<double>("dragonhealth2") < 100, 40), "the second dragon was not hit");
+            });
+        }
+
+        [Fact]
         public void background_layers_scroll_at_their_speeds_and_wrap_around()
         {
             play.newPlayer(0);
