@@ -225,6 +225,8 @@ namespace Survivor_World.Tests
                 Vector2 dog = p.get<Vector2>("dogPos");
                 p.frames(10);
                 Assert.Equal(dog, p.get<Vector2>("dogPos"));
+                Assert.Equal(1, p.handlers("btnPlay"));
+                Assert.Equal(1, p.handlers("btnExit"));
                 p.tap(760, 80);
                 p.frames(2);
                 Assert.NotEqual(dog, p.get<Vector2>("dogPos"));
@@ -242,6 +244,8 @@ namespace Survivor_World.Tests
             {
                 p.enter("Junglestages", 240, 65, "jungleLevel1");
                 p.loses();
+                p.frames(5);
+                Assert.Equal(1, p.handlers("overButton"));
                 p.tap(575, 310);
                 p.frames(1);
                 Assert.Equal("menu", p.state);

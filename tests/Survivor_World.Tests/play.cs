@@ -88,6 +88,13 @@ namespace Survivor_World.Tests
             field(name).SetValue(game, value);
         }
 
+        //how many handlers one touch on the button calls
+        public int handlers(string button)
+        {
+            Delegate click = (Delegate)typeof(cButton).GetField("Click", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(get<cButton>(button));
+            return click.GetInvocationList().Length;
+        }
+
         public string state
         {
             get { return get<object>("gameState").ToString(); }

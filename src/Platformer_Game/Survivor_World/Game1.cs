@@ -18,7 +18,9 @@ namespace Survivor_World
         {
             if (isPaused)
             {
+                btnPlay.Click -= btnPlay_Click;
                 btnPlay.Click += btnPlay_Click;
+                btnExit.Click -= btnExit_Click;
                 btnExit.Click += btnExit_Click;
             }
 
@@ -28,6 +30,7 @@ namespace Survivor_World
                     {
                         touchGameOvr();
                         MediaPlayer.Stop();
+                        overButton.Click -= overButton_Click;
                         overButton.Click += overButton_Click;
                         gameINIT();
                         break;
