@@ -70,6 +70,9 @@ namespace Survivor_World.Tests
                 p.tap(240, 65);
                 p.frames(5);
                 Assert.Equal(MediaState.Playing, MediaPlayer.State);
+                p.go("Junglestages");
+                p.frames(5);
+                Assert.Equal(MediaState.Stopped, MediaPlayer.State);
             });
         }
 

@@ -1,4 +1,5 @@
 using Xunit;
+using Microsoft.Xna.Framework.Media;
 
 namespace Survivor_World.Tests
 {
@@ -37,6 +38,10 @@ namespace Survivor_World.Tests
                 p.go("DesertStages");
                 p.tap(240, 65);
                 Assert.Equal("desertLevel1", p.state);
+                Assert.Equal(MediaState.Playing, MediaPlayer.State);
+                p.go("DesertStages");
+                p.frames(5);
+                Assert.Equal(MediaState.Stopped, MediaPlayer.State);
             });
         }
 

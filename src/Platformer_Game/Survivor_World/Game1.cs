@@ -113,7 +113,7 @@ namespace Survivor_World
                         MediaPlayer.Stop();
                        
                         
-                        if (soundCount % 2 == 0)
+                        if (soundCount % 2 == 0 && gameState != state.Junglestages)
                         {
                             if (isLev1Clicked)
                             {
@@ -186,7 +186,7 @@ namespace Survivor_World
                         MediaPlayer.Stop();
                         
 
-                        if(soundCount % 2 == 0)
+                        if(soundCount % 2 == 0 && gameState != state.DesertStages)
                         {
                             if (isDesLev1Clicked)
                             {
