@@ -328,6 +328,7 @@ namespace Survivor_World
 
         Texture2D springTexture;
         int springCurrentFrame;
+        double currentSpringAnimationDelay;
         int SpringFrameWidth, SpringFrameHeight;
         Rectangle springRectangle, springLLRectangle;
         Vector2 springPos;

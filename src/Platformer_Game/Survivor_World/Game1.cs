@@ -529,12 +529,12 @@ namespace Survivor_World
                                 currentdogAnimationDelay -= dogAnimationDelay;
                             }
 
-                            currentPlayerAnimationDelay += gameTime.ElapsedGameTime.TotalSeconds;
-                            while (currentPlayerAnimationDelay > playerAnimationDelay)
+                            currentSpringAnimationDelay += gameTime.ElapsedGameTime.TotalSeconds;
+                            while (currentSpringAnimationDelay > playerAnimationDelay)
                             {
                                 springCurrentFrame++;
                                 springCurrentFrame %= 5;
-                                currentPlayerAnimationDelay -= playerAnimationDelay;
+                                currentSpringAnimationDelay -= playerAnimationDelay;
                             }
 
                             currentCoinAnimationDelay1 += gameTime.ElapsedGameTime.TotalSeconds;
@@ -1790,12 +1790,12 @@ namespace Survivor_World
                                 currentdogAnimationDelay -= dogAnimationDelay;
                             }
 
-                            currentPlayerAnimationDelay += gameTime.ElapsedGameTime.TotalSeconds;
-                            while (currentPlayerAnimationDelay > playerAnimationDelay)
+                            currentSpringAnimationDelay += gameTime.ElapsedGameTime.TotalSeconds;
+                            while (currentSpringAnimationDelay > playerAnimationDelay)
                             {
                                 springCurrentFrame++;
                                 springCurrentFrame %= 5;
-                                currentPlayerAnimationDelay -= playerAnimationDelay;
+                                currentSpringAnimationDelay -= playerAnimationDelay;
                             }
 
                             currentCoinAnimationDelayd2 += gameTime.ElapsedGameTime.TotalSeconds;
