@@ -371,6 +371,7 @@ namespace Survivor_World
 
             tile7 = this.Content.Load<Texture2D>("tileLevel4");
 
+            tileObsRectangle = new Rectangle(1000, 10, tileObstacle.Width, tileObstacle.Height);
             bombImagelev51 = Content.Load<Texture2D>("bomb1");
             bombRectanglelev51 = new Rectangle(tileObsRectangle.X, 60, bombImagelev51.Width, bombImagelev51.Height);
             bombImagelev52 = Content.Load<Texture2D>("bomb1");
@@ -401,7 +402,6 @@ namespace Survivor_World
             scdlll11 = new scrolling(DLLLlayer7, new Rectangle(0, -50, 800, 480));
             scdlll12 = new scrolling(DLLLlayer7, new Rectangle(800, -50, 800, 480));
 
-            tileObsRectangle = new Rectangle(1000, 10, tileObstacle.Width, tileObstacle.Height);
             dragonHealthFont1 = Content.Load<SpriteFont>("dragonHealthFont1");
             dragonHealthFont2 = Content.Load<SpriteFont>("dragonHealthFont2");
             dragonHealthFont3 = Content.Load<SpriteFont>("dragonHealthFont3");
