@@ -278,7 +278,7 @@ namespace Survivor_World
 				tileObsRectangle.X = 1000;
 			}
 		}
-		public void desertUpdate4(GameTime gametime)
+		public void jungleUpdate4(GameTime gametime)
 		{
 			//Scrollings
 			if (sc19.rectangle.X + sc19.texture.Width <= 0)

@@ -378,7 +378,7 @@ namespace Survivor_World
 
         Texture2D mHoney;
         Rectangle mHoneyPosition;
-        public float mVelocityY = 0.2f;
+        public float mVelocityX = 0.2f;
         Texture2D mJackFruit;
         Rectangle mJackPosition;
 

@@ -287,7 +287,7 @@ namespace Survivor_World
 
         private void updateJungleThings2(GameTime theTime)
         {
-            mJackPosition.X -= (int)(mVelocityY * theTime.ElapsedGameTime.TotalMilliseconds);
+            mJackPosition.X -= (int)(mVelocityX * theTime.ElapsedGameTime.TotalMilliseconds);
 
             int randomY = mRandom.Next(40, 300);
             if (mJackPosition.X < 0)
@@ -298,7 +298,7 @@ namespace Survivor_World
                 mJackPosition.Y = randomY;
             }
 
-            mHoneyPosition.X -= (int)(mVelocityY * theTime.ElapsedGameTime.TotalMilliseconds);
+            mHoneyPosition.X -= (int)(mVelocityX * theTime.ElapsedGameTime.TotalMilliseconds);
 
             int randomhoneyY = mRandom.Next(130, 300);
             if (mHoneyPosition.X < 0)
@@ -313,7 +313,7 @@ namespace Survivor_World
 
         private void updateJungleThings1(GameTime theTime)
         {
-            mJackPosition.X -= (int)(mVelocityY * theTime.ElapsedGameTime.TotalMilliseconds);
+            mJackPosition.X -= (int)(mVelocityX * theTime.ElapsedGameTime.TotalMilliseconds);
 
             int randomY = mRandom.Next(40, 300);
             if (mJackPosition.X < 0)
@@ -324,7 +324,7 @@ namespace Survivor_World
                 mJackPosition.Y = randomY;
             }
 
-            mHoneyPosition.X -= (int)(mVelocityY * theTime.ElapsedGameTime.TotalMilliseconds);
+            mHoneyPosition.X -= (int)(mVelocityX * theTime.ElapsedGameTime.TotalMilliseconds);
 
             int randomhoneyY = mRandom.Next(130, 300);
             if (mHoneyPosition.X < 0)
@@ -335,7 +335,7 @@ namespace Survivor_World
                 mHoneyPosition.Y = randomhoneyY;
             }
 
-            mTileTexture.X -= (int)(mVelocityY * theTime.ElapsedGameTime.TotalMilliseconds);
+            mTileTexture.X -= (int)(mVelocityX * theTime.ElapsedGameTime.TotalMilliseconds);
             if (mTileTexture.X < -tileTexture.Width)
             {
                 //the image must have gone off the left of the screen - move it back to the right
@@ -348,7 +348,7 @@ namespace Survivor_World
 
         private void updateDesertThings1(GameTime theTime)
         {
-            mJackPosition.X -= (int)(mVelocityY * theTime.ElapsedGameTime.TotalMilliseconds);
+            mJackPosition.X -= (int)(mVelocityX * theTime.ElapsedGameTime.TotalMilliseconds);
 
             int randomY = mRandom.Next(40, 300);
             if (mJackPosition.X < 0)
@@ -359,7 +359,7 @@ namespace Survivor_World
                 mJackPosition.Y = randomY;
             }
 
-            mHoneyPosition.X -= (int)(mVelocityY * theTime.ElapsedGameTime.TotalMilliseconds);
+            mHoneyPosition.X -= (int)(mVelocityX * theTime.ElapsedGameTime.TotalMilliseconds);
             int randomhoneyY = mRandom.Next(130, 300);
             if (mHoneyPosition.X < 0)
             {
@@ -375,11 +375,11 @@ namespace Survivor_World
         {
             mArrowPosition.X -= (int)(1 * theTime.ElapsedGameTime.TotalMilliseconds);
 
-            int randomGarageY = mRandom.Next(0, 350);
+            int randomArrowY = mRandom.Next(0, 350);
             if (mArrowPosition.X < 0)
             {
                 mArrowPosition.X = 4000;
-                mArrowPosition.Y = randomGarageY;
+                mArrowPosition.Y = randomArrowY;
             }
         }
 

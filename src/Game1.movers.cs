@@ -22,17 +22,17 @@ namespace Survivor_World
             dogPos.X = moveBack(dogPos.X, dogVel, 2000, theTime);
         }
 
-        private void UpdateDog1(GameTime theTime)
+        private void UpdateDragon1(GameTime theTime)
         {
             dragPos.X = moveBack(dragPos.X, dragVel, 3000, theTime);
         }
 
-        private void UpdateDog2(GameTime theTime)
+        private void UpdateDragon2(GameTime theTime)
         {
             dragPos1.X = moveBack(dragPos1.X, dragVel, 4000, theTime);
         }
 
-        private void UpdateDog3(GameTime theTime)
+        private void UpdateDragon3(GameTime theTime)
         {
             dragPos2.X = moveBack(dragPos2.X, dragVel, 5000, theTime);
         }

@@ -343,7 +343,7 @@ namespace Survivor_World
 
 
 
-                                    mBombPosition.X -= (int)(mVelocityY * gameTime.ElapsedGameTime.TotalMilliseconds);
+                                    mBombPosition.X -= (int)(mVelocityX * gameTime.ElapsedGameTime.TotalMilliseconds);
                                     int i = mRandom.Next(40, 240);
                                     if (mBombPosition.X < 0)
                                     {
@@ -656,7 +656,7 @@ namespace Survivor_World
                                     springPos.X -= 7;
 
 
-                                    wallRectangle.X -= (int)(mVelocityY * gameTime.ElapsedGameTime.TotalMilliseconds);
+                                    wallRectangle.X -= (int)(mVelocityX * gameTime.ElapsedGameTime.TotalMilliseconds);
 
                                     if(rectangleHelper1.isOnTopOf(ll,springLLRectangle))
                                     {
@@ -673,7 +673,7 @@ namespace Survivor_World
 
                                     }
 
-                                    sidWallRctangle.X -= (int)(mVelocityY * gameTime.ElapsedGameTime.TotalMilliseconds);
+                                    sidWallRctangle.X -= (int)(mVelocityX * gameTime.ElapsedGameTime.TotalMilliseconds);
                                     if (ll.Intersects(sidWallRctangle))
                                     {
                                         Hit = true;
@@ -1109,7 +1109,7 @@ namespace Survivor_World
                         {
 
 
-                            desertUpdate4(gameTime);
+                            jungleUpdate4(gameTime);
                             updateJungleThings2(gameTime);
 
 
@@ -1534,7 +1534,7 @@ namespace Survivor_World
 
 
 
-                                    mBombPosition.X -= (int)(mVelocityY * gameTime.ElapsedGameTime.TotalMilliseconds);
+                                    mBombPosition.X -= (int)(mVelocityX * gameTime.ElapsedGameTime.TotalMilliseconds);
 
                                     if (ll.Intersects(cactusRectangle))
                                     {
@@ -1869,7 +1869,7 @@ namespace Survivor_World
 
 
 
-                                    mBombPosition.X -= (int)(mVelocityY * gameTime.ElapsedGameTime.TotalMilliseconds);
+                                    mBombPosition.X -= (int)(mVelocityX * gameTime.ElapsedGameTime.TotalMilliseconds);
 
                                     if (ll.Intersects(cactusRectangle))
                                     {
@@ -1960,7 +1960,7 @@ namespace Survivor_World
                                     springPos.X -= 7;
 
 
-                                    wallRectangle.X -= (int)(mVelocityY * gameTime.ElapsedGameTime.TotalMilliseconds);
+                                    wallRectangle.X -= (int)(mVelocityX * gameTime.ElapsedGameTime.TotalMilliseconds);
 
                                     if (rectangleHelper1.isOnTopOf(ll, springLLRectangle))
                                     {
@@ -1977,7 +1977,7 @@ namespace Survivor_World
 
                                     }
 
-                                    sidWallRctangle.X -= (int)(mVelocityY * gameTime.ElapsedGameTime.TotalMilliseconds);
+                                    sidWallRctangle.X -= (int)(mVelocityX * gameTime.ElapsedGameTime.TotalMilliseconds);
                                     if (ll.Intersects(sidWallRctangle))
                                     {
                                         Hit = true;
@@ -2806,15 +2806,15 @@ namespace Survivor_World
 
                                     if (dragonhealth1 >= 0)
                                     {
-                                        UpdateDog1(gameTime);
+                                        UpdateDragon1(gameTime);
                                     }
                                     if (dragonhealth2 >= 0)
                                     {
-                                        UpdateDog2(gameTime);
+                                        UpdateDragon2(gameTime);
                                     }
                                     if (dragonhealth3 >= 0)
                                     {
-                                        UpdateDog3(gameTime);
+                                        UpdateDragon3(gameTime);
                                     }
 
                                     if (playerScore == 0)
