@@ -165,7 +165,7 @@ namespace Survivor_World
         Rectangle dragonRectangle1, dragonll1;
 
         Vector2 dragPos2;
-        Texture2D dragon2111;
+        Texture2D dragon2;
         double dragonAnimationDelay2 = 0.1, currentdragonAnimationDelay2;
         int dragonCurrentFrame2;
         int dragonFrameWidth2, dragonFrameHeight2;

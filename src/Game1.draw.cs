@@ -160,7 +160,7 @@ namespace Survivor_World
                         drawThings(true, true, true);
                         drawDragon(dragonVisible1, dragon, dragPos, dragonRectangle, dragonhealthTexture1, dragonhealthRect1, dragonHealthFont1);
                         drawDragon(dragonVisible2, dragon1, dragPos1, dragonRectangle1, dragonhealthTexture2, dragonhealthRect2, dragonHealthFont2);
-                        drawDragon(dragonVisible3, dragon2111, dragPos2, dragonRectangle2, dragonhealthTexture3, dragonhealthRect3, dragonHealthFont3);
+                        drawDragon(dragonVisible3, dragon2, dragPos2, dragonRectangle2, dragonhealthTexture3, dragonhealthRect3, dragonHealthFont3);
                         spriteBatch.Draw(coind4, coinPosd4, coinRectangled4, Color.White);
                         drawPlayer(deslev4Completed);
                         break;

@@ -311,7 +311,7 @@ namespace Survivor_World
             springTexture = Content.Load<Texture2D>("spring");
             tile5 = Content.Load<Texture2D>("tileX");
             tile5Rectangle = new Rectangle(5000, 380, tile5.Width, tile5.Height);
-            dragon2111 = Content.Load<Texture2D>("g33");
+            dragon2 = Content.Load<Texture2D>("g33");
 
             lev5back = Content.Load<Texture2D>("lev5Back");
             backGroundImage3 = Content.Load<Texture2D>("layer122");
@@ -464,8 +464,8 @@ namespace Survivor_World
             SpringFrameWidth = springTexture.Width / 5;
             SpringFrameHeight = springTexture.Height;
 
-            dragonFrameHeight2 = dragon2111.Height;
-            dragonFrameWidth2 = dragon2111.Width / 8;
+            dragonFrameHeight2 = dragon2.Height;
+            dragonFrameWidth2 = dragon2.Width / 8;
 
 
             explodeFrameHeight = explode.Height;
