@@ -198,12 +198,11 @@ namespace Survivor_World
 				Vector2 scaledPos = Vector2.Transform(new Vector2((int)tl.Position.X, (int)tl.Position.Y), Matrix.Invert(scaleMatrix));
 				TouchLocation scaledLocation = new TouchLocation(tl.Id, tl.State, scaledPos);
 
-				bool tb = false;
 				if (bPlay.ProcessTouch(scaledLocation) ||
 					bExit.ProcessTouch(scaledLocation) ||
 					mHelp.ProcessTouch(scaledLocation) ||
 					mVolBut.ProcessTouch(scaledLocation) || jungle.ProcessTouch(scaledLocation)
-					|| desert.ProcessTouch(scaledLocation)) { tb = true; break; }
+					|| desert.ProcessTouch(scaledLocation)) { break; }
 
 
 			}
@@ -360,8 +359,7 @@ namespace Survivor_World
 					}
 				}
 			}
-			float timer = 1f;
-			velocity.Y += 0.15f * timer;
+			velocity.Y += 0.15f;
 			//tiles
 			updateTiles(gametime);
 			if (tile5Rectangle.X < 1000)
@@ -384,8 +382,7 @@ namespace Survivor_World
 				Vector2 scaledPos = Vector2.Transform(new Vector2((int)tl.Position.X, (int)tl.Position.Y), Matrix.Invert(scaleMatrix));
 				TouchLocation scaledLocation = new TouchLocation(tl.Id, tl.State, scaledPos);
 
-				bool tb = false;
-				if (overButton.ProcessTouch(scaledLocation)) { tb = true; break; }
+				if (overButton.ProcessTouch(scaledLocation)) { break; }
 			}
 		}
 	}

@@ -208,13 +208,10 @@ namespace Survivor_World
 
                 TouchLocation loc1 = new TouchLocation(loc.Id, loc.State, pVec);
 
-                bool used = false;
-
                 if (
 
                     l1.ProcessTouch(loc1) || l2.ProcessTouch(loc1) || l3.ProcessTouch(loc1) || l4.ProcessTouch(loc1) || l5.ProcessTouch(loc1) || btnPlay.ProcessTouch(loc1) || btnExit.ProcessTouch(loc1))
                 {
-                    used = true;
                     return;
                 }
 
@@ -239,13 +236,10 @@ namespace Survivor_World
 
                 TouchLocation loc1 = new TouchLocation(loc.Id, loc.State, pVec);
 
-                bool used = false;
-
                 if (
 
                   btnPlay.ProcessTouch(loc1) || btnExit.ProcessTouch(loc1))
                 {
-                    used = true;
                     return;
                 }
 
@@ -270,13 +264,10 @@ namespace Survivor_World
 
                 TouchLocation loc1 = new TouchLocation(loc.Id, loc.State, pVec);
 
-                bool used = false;
-
                 if (
 
                   d1.ProcessTouch(loc1) || d2.ProcessTouch(loc1) || d3.ProcessTouch(loc1) || d4.ProcessTouch(loc1) || d5.ProcessTouch(loc1))
                 {
-                    used = true;
                     return;
                 }
 

@@ -21,7 +21,7 @@ namespace Survivor_World
     {
         protected override void LoadContent()
         {
-            spriteBatch = new SpriteBatch(base.GraphicsDevice);
+            spriteBatch = new SpriteBatch(GraphicsDevice);
 
             //to resolve screen resolution
 
